@@ -26,10 +26,10 @@ namespace WebApplication1.Controllers
       DataAccessLayer dataAccess = new DataAccessLayer();
 
       DataTable dtData = dataAccess.GetTable();
-      var customersList = dataAccess.GetTableRows(dtData);
+      var persons = dataAccess.GetTableRows(dtData);
       // AllowGet is required here because MVC refuses to serve JSON to GET requests by default and
       // throws instead.
-      return Json(customersList, JsonRequestBehavior.AllowGet);
+      return Json(persons, JsonRequestBehavior.AllowGet);
     }
   }
 }
